@@ -14,8 +14,7 @@ namespace PackageEditor
                 return;
             }
 
-            object[] args = new object[0];
-            sync.Invoke(action, args);
+            sync.Invoke(action, new object[0]);
         }
     }
 }
